@@ -1,6 +1,12 @@
 using UnityEngine;
 
 public partial class ControllerScript : MonoBehaviour {
+
+	public AudioClip hello, imSorry, veryGood, helpMe, thankYou;
+	public Texture2D bkgHello, bkgImSorry, bkgVeryGood, bkgHelpMe, bkgThankYou;
+	public GameObject cycleSounder;
+	private int selection;
+	private bool canPlay;
 	
 	void Start () {
 		Screen.sleepTimeout = SleepTimeout.NeverSleep;
