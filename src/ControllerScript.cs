@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public partial class ControllerScript : MonoBehaviour {
+public class ControllerScript : MonoBehaviour {
 
 	public AudioClip hello, imSorry, veryGood, helpMe, thankYou;
 	public Texture2D bkgHello, bkgImSorry, bkgVeryGood, bkgHelpMe, bkgThankYou;
